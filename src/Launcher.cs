@@ -40,7 +40,7 @@ public class Launcher
                 // The value starts after a one-character separator, so "/hidden:true" yields
                 // "true". Any other value turns hidden mode off, and the last switch wins,
                 // overriding the script's own setting.
-                if(args[i].ToLower().Substring(8) == "true")
+                if(args[i].Length > 8 && args[i].ToLower().Substring(8) == "true")
                     hidden = true;
                 else
                     hidden = false;

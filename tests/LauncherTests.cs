@@ -38,6 +38,7 @@ public class LauncherTests
         var s = Script("<script hidden=\"True\"/>");
         Assert.Equal($"SCSIHidden [{s}]", Run(s));
         Assert.Equal($"SCSIConsole [{s}]", Run(s, "/hidden:true", "/HIDDEN:false"));
+        Assert.Equal($"SCSIConsole [{s}]", Run(s, "/hidden"));
         Assert.Equal("SCSIHidden [/nonexistent]", Run("/nonexistent", "/hidden:true"));
     }
 }
